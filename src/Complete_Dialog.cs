@@ -36,6 +36,7 @@ public class Complete_Dialog : MonoBehaviour
     void Star_Calculation()
     {
         // Accuracy of 80 or more gives three stars, 60 to 79 gives two, and below 60 gives one.
+        GameManager.setStarCalculate(GameManager.levelNo, GameManager.accuracy >= 80 ? 3 : GameManager.accuracy >= 60 ? 2 : 1);
         if (GameManager.accuracy >=80 )
         {
             // Only the first slot is null-checked. Slots 1 and 2 must be assigned as well.
@@ -94,10 +95,10 @@ public class Complete_Dialog : MonoBehaviour
         BT_DoubleXP.GetComponent<Scalling>().enabled = false;
        
 
-        // Adds the level XP a second time to the stored total before doubling the shown value. For
-        // example, with 300 level XP the total gains another 300 and the dialog shows 600.
-        PlayerPrefs.SetInt("TOTAL_XP", PlayerPrefs.GetInt("TOTAL_XP") + GameManager.Lvl_XP);
-        GameManager.Lvl_XP = GameManager.Lvl_XP * 2;
+        // Adds the level's earnings a second time to the stored total before doubling the shown
+        // value. For example, with 300 earned the total gains another 300 and the dialog shows 600.
+        PlayerPrefs.SetInt("TOTAL_XP", PlayerPrefs.GetInt("TOTAL_XP") + GameManager.Lvl_Total_Earning);
+        GameManager.Lvl_Total_Earning = GameManager.Lvl_Total_Earning * 2;
     }
 
 

@@ -78,6 +78,14 @@ public class Engine_UPGRADE : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("FIRST_TIME_VALUES") == 0)
         {
+            // Trains 1 to 3 upgrade toward the top train's stats: speed 220, brake 15, control 12.
+            for (int i = 1; i <= 3; i++)
+            {
+                PlayerPrefs.SetInt("TRAIN_" + i + "_SPEED_MAX", 220);
+                PlayerPrefs.SetInt("TRAIN_" + i + "_BRAKE_MAX", 15);
+                PlayerPrefs.SetInt("TRAIN_" + i + "_CONTROL_MAX", 12);
+            }
+            PlayerPrefs.SetInt("FIRST_TIME_VALUES", 100);
         }
         if (PlayerPrefs.GetInt("LAST_VERSION_LEVEL_CHK") == 0)// New Version Added Lockes Chk
         {

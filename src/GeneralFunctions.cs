@@ -73,10 +73,8 @@ public class GeneralFunctions : MonoBehaviour
 		if (soundmanager) {
 			soundmanager.GetComponent<Sound_Manager> ().Loading_SC_Sound_Stop ();
 		}
-		nextLeveldetails ();
-		// This runs after nextLeveldetails(), so the route data above was filled from the levelNo
-		// held before this line.
 		GameManager.levelNo = PlayerPrefs.GetInt ("CURRENT_SELECTED_LEVEL");
+		nextLeveldetails ();
 		AudioListener.volume = 1f;
 	}
 
@@ -114,7 +112,7 @@ public class GeneralFunctions : MonoBehaviour
 		    Application.loadedLevelName.Equals ("TrainScene") == false &&
 		    isBackBtnPressed == false &&
 		    Input.GetKey (KeyCode.Escape)) {
-			buttonClicked ("pause");
+			buttonClicked ("pauseBtn");
 		}
 	}
 

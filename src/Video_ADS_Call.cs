@@ -9,7 +9,7 @@ public class Video_ADS_Call : MonoBehaviour
 {
     void Start()
     {
-
+        AdManager.RewardedAdCompleted += () => PlayerPrefs.SetFloat("VIDEO_COMPLETE_CHECK_NEW", 1);
     }
 
     void Update()

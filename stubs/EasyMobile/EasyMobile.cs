@@ -7,7 +7,14 @@ namespace EasyMobile
     public static class AdManager
     {
         public static void ShowInterstitialAd() { Engine.Output("[ad] interstitial ad shown"); }
-        public static void ShowRewardedAd() { Engine.Output("[ad] rewarded ad shown"); }
+        /// <summary>Raised once a rewarded ad's video has played through.</summary>
+        public static event System.Action RewardedAdCompleted;
+        /// <summary>The video plays through at once, and RewardedAdCompleted is raised.</summary>
+        public static void ShowRewardedAd()
+        {
+            Engine.Output("[ad] rewarded ad shown");
+            RewardedAdCompleted?.Invoke();
+        }
     }
 
     public static class GameServiceManager
