@@ -105,6 +105,9 @@ namespace UnityEngine
 
         internal static void SwitchScene(string name) { pendingScene = name; }
 
+        /// <summary>Takes an object out of the scene, as a prefab asset: it is not found or run, only copied.</summary>
+        public static void MakePrefab(GameObject go) { go.isPrefab = true; }
+
         internal static void Register(GameObject go) { objects.Add(go); }
 
         internal static GameObject Find(string name)
@@ -171,6 +174,11 @@ namespace UnityEngine
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string name)
         {
+            if (!owner.gameObject.activeInHierarchy)
+            {
+                Output("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
+                return null;
+            }
             Coroutine c = new Coroutine { owner = owner, routine = routine, methodName = name };
             owner.coroutines.Add(c);
             Step(c);
