@@ -377,9 +377,6 @@ public class Engine_UPGRADE : MonoBehaviour
         {
             Train_Lock_Obj.SetActive(false);
             Next_BT.interactable = true;
-            Upgrade_BT[0].interactable = true;
-            Upgrade_BT[1].interactable = true;
-            Upgrade_BT[2].interactable = true;
             Next_BT_Arrow.GetComponent<MoveObject>().enabled = true;
         }
         else

@@ -325,6 +325,21 @@ public class LevelTests
     }
 
     [Fact]
+    public void D10_TheLoanIsRepaidOutOfTheAccuracyBonusOnly()
+    {
+        Fresh();
+        ToLevel(0, ("LAST_FUEL_VALUE", 1000), ("TOTAL_XP", 0), ("Total_Borrow_Money", 2000), ("SELECTED_TRAIN", 1));
+        Do("wait 1");
+        GameManager.accuracy = 50;
+        GeneralFunctions.instance.levelCompleted();
+        // Bonus 1000 x 0.5 x 50% = 250: all of it goes to the bank, and 1750 stays owed.
+        Assert.Equal(1250, GameManager.Lvl_Acc_Earn);
+        Assert.Equal(1000, Int("TOTAL_XP"));
+        Assert.Equal(1750, Int("Total_Borrow_Money"));
+        Assert.Equal(1, Int("levelNo0totalStar"));
+    }
+
+    [Fact]
     public void D11_ACrashEndsTheGameAndRetryPaysTheFuelAgain()
     {
         Fresh();

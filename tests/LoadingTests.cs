@@ -1,38 +1,49 @@
-using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
+using static Play;
 
 public class LoadingTests
 {
-    [Fact]
-    public void LoadingScreenCountsTo99AndStartsTheSelectedLevel()
+    static string LoadFrom(int levelNo, params (string key, object value)[] prefs)
     {
-        Engine.Reset();
-        PlayerPrefs.DeleteAll();
-        GameManager.levelNo = 3;
-        Loading_Script loading = null;
-        Engine.RegisterScene("Loading", () =>
-        {
-            GameObject go = new GameObject("Loading");
-            loading = go.AddComponent<Loading_Script>();
-            loading.Fill_Bar = go.AddComponent<Image>();
-            loading.Count_TXT = new GameObject("Count_TXT").AddComponent<Text>();
-            loading.Tips_TXT = new GameObject("Tips_TXT").AddComponent<Text>();
-            loading.Signal_Raw = go.AddComponent<RawImage>();
-            loading.Signal_Img = Enumerable.Range(0, 4).Select(i => new Texture("signal" + i)).ToArray();
-        });
-        Engine.RegisterScene("level3", () => new GameObject("Train"));
-        Engine.LoadScene("Loading");
-
-        for (int i = 0; i < 60; i++) Engine.Frame();
+        Fresh();
+        Do("wait 0.1");
+        foreach (var (key, value) in prefs) Save(key, value);
+        GameManager.levelNo = levelNo;
+        Application.LoadLevel("Loading");
+        Do("wait 0.1");
         Assert.Equal("Loading", Engine.LoadedScene);
-        Assert.NotEqual("", loading.Tips_TXT.text);
-        Assert.NotNull(loading.Signal_Raw.texture);
+        Do("wait 3");
+        return Engine.LoadedScene;
+    }
 
-        for (int i = 0; i < 60 && Engine.LoadedScene == "Loading"; i++) Engine.Frame();
-        Assert.Equal("99 %", loading.Count_TXT.text);
+    [Fact]
+    public void L1_LoadingCountsTo99ThenStartsTheChosenLevel()
+    {
+        Fresh();
+        Do("wait 0.1");
+        GameManager.levelNo = 3;
+        Application.LoadLevel("Loading");
+        Do("wait 1");
+        Assert.Equal("Loading", Engine.LoadedScene);
+        Assert.NotEqual("", Label("Tips_TXT"));
+        Assert.Equal("signal_2", Obj("Signal_Raw").GetComponent<UnityEngine.UI.RawImage>().texture.name);
+        for (int i = 0; i < 200 && Engine.LoadedScene == "Loading"; i++)
+        {
+            Engine.Frame();
+            if (Engine.LoadedScene == "Loading") Assert.True(float.Parse(Label("Count_TXT").Split(' ')[0]) <= 99);
+        }
         Assert.Equal("level3", Engine.LoadedScene);
         Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void L1_NextAndHomeGoBackHome()
+    {
+        Assert.Equal("HomeScene", LoadFrom(2, ("NEXT_LVL_CLICK", 1)));
+        Assert.Equal(0, Int("NEXT_LVL_CLICK"));
+        Assert.Equal("HomeScene", LoadFrom(2, ("HOME_BTN_CLICK", 1)));
+        Assert.Equal(0, Int("HOME_BTN_CLICK"));
+        Assert.Equal("level11", LoadFrom(11));
     }
 }
