@@ -158,6 +158,8 @@ public class LevelTests
         float crossing = Leg + LevelScene.Crossing;
         DriveUntil(() => GameManager.msgDisplay == "You can drive now");
         DriveUntil(() => Train.position.z > Leg + 310, 30);
+        Assert.True(Shown("Signal_Notify_Obj_0"));
+        Assert.Equal("Signal Ahead", GameManager.msgDisplay);
         Assert.True(ai.GetComponent<AITrainScript>().isAITrainStart);
         Assert.True(GameObject.Find("Coach").GetComponent<AI_Coach>().isAIStart);
         DriveUntil(() => GameManager.speed == 0, 0);
@@ -186,6 +188,8 @@ public class LevelTests
         ToLevel(0);
         DriveAndStopAt(0);
         DriveUntil(() => Int("CROSSING_HORN") == 1, 50);
+        Assert.True(GameObject.Find("Boat").GetComponent<AITrainScript>().isAITrainStart);
+        Assert.True(GameObject.Find("Crossing_Gate_1").GetComponent<Animation>().isPlaying);
         Do("tap HornBtn", "wait 0.2", "tap HornBtn", "wait 0.2");
         Assert.Equal(200, GameManager.Lvl_Horn_Earn);
         Assert.Equal(1, Int("TRAIN_1_Quest_Horn"));
