@@ -62,16 +62,7 @@ public static class HomeScene
         gf.unlockLevel = Kit.Objs("unlockLevel", 10, canvas);
         gf.starLevel = Kit.Objs("starLevel", 10, canvas);
         gf.variousTrainCamera = new Camera[0];
-        gf.detailsTxt = Kit.Labels("detailsTxt", 1, canvas);
-        gf.changeSoundButtons = Kit.Sprites("sound_button_", 4);
-        gf.levelCompleteStar = Kit.Sprites("star_", 4);
-        gf.loadingSprite = Kit.Sprites("loading_", 4);
-        gf.lightOnOff = Kit.Sprites("light_", 2);
-        gf._ratedialog = rate;
-        Kit.Btn("ExitYes", exit.transform, () => gf.gameExit(true));
-        Kit.Btn("ExitNo", exit.transform, () => gf.gameExit(false));
-        Kit.Btn("rateUsBtn", rate.transform, () => gf.buttonClicked("rateUsBtn"), () => rate.SetActive(false));
-        Kit.Close("Rate_Later", rate);
+        Kit.Dress(gf, canvas, rate, exit);
 
         BuildHomePanel(home, gf, upgrade, route, canvas);
         Engine_UPGRADE up = BuildUpgrade(upgrade, home, notEnough);

@@ -135,5 +135,20 @@ public static class Kit
         return c;
     }
 
+    /// <summary>What both kinds of scene give GeneralFunctions: its sprites, the rate dialog and the exit panel's buttons.</summary>
+    public static void Dress(GeneralFunctions gf, Transform canvas, GameObject rate, GameObject exit)
+    {
+        gf.detailsTxt = Labels("detailsTxt", 1, canvas);
+        gf.changeSoundButtons = Sprites("sound_button_", 4);
+        gf.levelCompleteStar = Sprites("star_", 4);
+        gf.loadingSprite = Sprites("loading_", 4);
+        gf.lightOnOff = Sprites("light_", 2);
+        gf._ratedialog = rate;
+        Btn("ExitYes", exit.transform, () => gf.gameExit(true));
+        Btn("ExitNo", exit.transform, () => gf.gameExit(false));
+        Btn("rateUsBtn", rate.transform, () => gf.buttonClicked("rateUsBtn"), () => rate.SetActive(false));
+        Close("Rate_Later", rate);
+    }
+
     public static GameObject Named(string name) { return named.TryGetValue(name, out GameObject go) ? go : null; }
 }

@@ -255,12 +255,7 @@ public static class LevelScene
         gf.popupBG = new[] { Kit.Obj("Unused_Panel0", canvas, false), Kit.Obj("Unused_Panel1", canvas, false), over, complete, pause, exit };
         gf.variousTrainCamera = trainCameras;
         gf.lockLevel = gf.unlockLevel = gf.starLevel = new GameObject[0];
-        gf.detailsTxt = Kit.Labels("detailsTxt", 1, canvas);
-        gf.changeSoundButtons = Kit.Sprites("sound_button_", 4);
-        gf.levelCompleteStar = Kit.Sprites("star_", 4);
-        gf.loadingSprite = Kit.Sprites("loading_", 4);
-        gf.lightOnOff = Kit.Sprites("light_", 2);
-        gf._ratedialog = rate;
+        Kit.Dress(gf, canvas, rate, exit);
         gf.soundButton = Kit.Btn("SoundBtn", pause.transform, gf.soundOnOff).gameObject;
         gf.musicButton = Kit.Btn("MusicBtn", pause.transform, gf.musicOnOff).gameObject;
         gf.lightImg = Kit.Btn("lightBtn", canvas, () => gf.buttonClicked("lightBtn")).GetComponent<Image>();
@@ -335,8 +330,6 @@ public static class LevelScene
         // The panels.
         Kit.Btn("resumeBtn", pause.transform, () => gf.buttonClicked("resumeBtn"));
         Kit.Btn("homeBtn", pause.transform, () => gf.buttonClicked("homeBtn"));
-        Kit.Btn("ExitYes", exit.transform, () => gf.gameExit(true));
-        Kit.Btn("ExitNo", exit.transform, () => gf.gameExit(false));
         foreach (GameObject panel in new[] { over, complete })
             foreach (string label in new[] { "Lvl_Acc_Earn_Coin", "Lvl_Horn_Earn_Coin", "Lvl_Wiper_Earn_Coin", "Lvl_Total_Earning" })
                 Kit.Label(label, panel.transform).gameObject.AddComponent<Calculated_TEXT_Lable>();
@@ -355,8 +348,6 @@ public static class LevelScene
         Kit.Btn("upgradeBtn", complete.transform, () => gf.buttonClicked("upgradeBtn"));
         Kit.Btn("homeBtn", complete.transform, () => gf.buttonClicked("homeBtn"));
         Kit.Add<RawImage>("Train_Img", complete.transform).gameObject.AddComponent<Train_Img>().Train_Engine_IMG = Kit.Textures("engine_", 12);
-        Kit.Btn("rateUsBtn", rate.transform, () => gf.buttonClicked("rateUsBtn"), () => rate.SetActive(false));
-        Kit.Close("Rate_Later", rate);
     }
 
     static void BuildShowPieces(Transform canvas)
