@@ -172,15 +172,10 @@ namespace UnityEngine
         {
             foreach (Coroutine c in coroutines.Where(c => c.routine == routine)) c.done = true;
         }
-        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
         public void StopAllCoroutines() { foreach (Coroutine c in coroutines) c.done = true; }
 
         public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time); }
         public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
-        public void CancelInvoke() { Engine.CancelInvoke(this, null); }
-        public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]

@@ -219,7 +219,6 @@ namespace UnityEngine
 
         internal static void Invoke(MonoBehaviour mb, string method, float time) { invokes.Add((mb, method, Time.time + time)); }
         internal static void CancelInvoke(MonoBehaviour mb, string method) { invokes.RemoveAll(i => i.owner == mb && (method == null || i.method == method)); }
-        internal static bool IsInvoking(MonoBehaviour mb, string method) { return invokes.Any(i => i.owner == mb && i.method == method); }
 
         internal static void ScheduleDestroy(Object obj, float t)
         {

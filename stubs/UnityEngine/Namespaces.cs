@@ -4,10 +4,8 @@ using System;
 
 namespace UnityEngine.SceneManagement
 {
-    public static class SceneManager
-    {
-        public static void LoadScene(string sceneName) { Application.LoadLevel(sceneName); }
-    }
+    /// <summary>Only the namespace is named by the scripts.</summary>
+    public static class SceneManager { }
 }
 
 namespace UnityEngine.SocialPlatforms

@@ -13,18 +13,14 @@ namespace UnityEngine
     {
         static float scale = 1f;
         public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
         public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
         public static float timeScale { get { return scale; } set { scale = Math.Max(0f, value); } }
         internal static void Advance(float dt)
         {
-            unscaledDeltaTime = dt;
             deltaTime = dt * scale;
             time += deltaTime;
-            unscaledTime += dt;
         }
-        internal static void Reset() { scale = 1f; deltaTime = unscaledDeltaTime = time = unscaledTime = 0f; }
+        internal static void Reset() { scale = 1f; deltaTime = time = 0f; }
     }
 
     /// <summary>Settings kept in memory and written to a file (Path) on Save and on quit; Load reads them back.</summary>
@@ -39,8 +35,6 @@ namespace UnityEngine
         public static void SetInt(string key, int value) { values[key] = value; }
         public static void SetFloat(string key, float value) { values[key] = value; }
         public static void SetString(string key, string value) { values[key] = value; }
-        public static bool HasKey(string key) { return values.ContainsKey(key); }
-        public static void DeleteKey(string key) { values.Remove(key); }
         public static void DeleteAll() { values.Clear(); }
 
         public static void Save()
@@ -69,8 +63,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Engine.Output(Convert.ToString(message, CultureInfo.InvariantCulture)); }
-        public static void LogWarning(object message) { Log(message); }
-        public static void LogError(object message) { Log(message); }
     }
 
     public class AsyncOperation
@@ -119,7 +111,7 @@ namespace UnityEngine
         public static void OpenURL(string url) { Engine.Output("[open URL] " + url); }
     }
 
-    public enum KeyCode { None = 0, Escape = 27, Space = 32 }
+    public enum KeyCode { None = 0, Escape = 27 }
 
     /// <summary>Keys that the host presses: held keys, and keys that went down this frame.</summary>
     public static class Input
@@ -139,7 +131,6 @@ namespace UnityEngine
     public static class Screen
     {
         public static int sleepTimeout = -2;
-        public static int width = 1280, height = 720;
     }
 
     public class WaitForSeconds
@@ -159,7 +150,6 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public float volume = 1f, pitch = 1f, time;
-        public bool loop, mute;
         bool paused;
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; paused = false; time = 0f; }
@@ -230,10 +220,7 @@ namespace UnityEngine
         public bool enabled = true;
         /// <summary>A copy of the array on each get, as the engine hands out.</summary>
         public Material[] materials { get { return (Material[])shared.Clone(); } set { shared = (Material[])value.Clone(); } }
-        public Material material { get { return shared.Length > 0 ? shared[0] : null; } set { shared = new[] { value }; } }
     }
-
-    public class MeshRenderer : Renderer { }
 
     public static class RenderSettings
     {

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum Space { World, Self }
-
     public class Transform : Component
     {
         internal readonly List<Transform> children = new List<Transform>();
@@ -45,13 +43,9 @@ namespace UnityEngine
 
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
         public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
-        public Vector3 forward { get { return rotation * Vector3.forward; } }
-        public Vector3 right { get { return rotation * Vector3.right; } }
-        public Vector3 up { get { return rotation * Vector3.up; } }
 
         /// <summary>Moves along the object's own axes, as the engine's default Space.Self does.</summary>
         public void Translate(Vector3 translation) { position += rotation * translation; }
-        public void Translate(Vector3 translation, Space relativeTo) { position += relativeTo == Space.Self ? rotation * translation : translation; }
         public void Rotate(float x, float y, float z) { localRotation = localRotation * Quaternion.Euler(x, y, z); }
         public void Rotate(Vector3 euler) { Rotate(euler.x, euler.y, euler.z); }
         public void LookAt(Transform target) { LookAt(target.position); }
@@ -60,6 +54,6 @@ namespace UnityEngine
 
     public class RectTransform : Transform
     {
-        public Vector2 offsetMin, offsetMax, anchoredPosition, sizeDelta;
+        public Vector2 offsetMin, offsetMax;
     }
 }
