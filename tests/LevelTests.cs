@@ -172,6 +172,7 @@ public class LevelTests
         DriveUntil(() => Train.position.z > Leg + 760, 60);
         Assert.False(GameManager.isGameOver);
         Assert.False(ai.GetComponent<AITrainScript>().isAITrainStart);
+        Assert.Empty(Engine.Errors);
 
         Fresh();
         ToLevel(1);
