@@ -38,11 +38,12 @@ public static class LevelScene
         Trigger(name, z, false).AddComponent<ZoneEvent>().onEnter = onEnter;
     }
 
-    static void Tutorial(string name, float z, Transform canvas)
+    /// <summary>A first-run tutorial on a trigger, with its panel and the button that continues.</summary>
+    static void Tutorial(GameObject trigger, Transform canvas)
     {
-        FirstTime_Tutorial t = (Kit.Named(name) != null && Kit.Named(name).transform.position.z == z ? Kit.Named(name) : Trigger(name, z, false)).AddComponent<FirstTime_Tutorial>();
-        t.Tutorial_Obj = Kit.Obj("Tutorial_" + name, canvas, false);
-        Kit.Btn("OK_" + name, t.Tutorial_Obj.transform, t.Game_Start_Continue, () => t.Tutorial_Obj.SetActive(false));
+        FirstTime_Tutorial t = trigger.AddComponent<FirstTime_Tutorial>();
+        t.Tutorial_Obj = Kit.Obj("Tutorial_" + trigger.name, canvas, false);
+        Kit.Btn("OK_" + trigger.name, t.Tutorial_Obj.transform, t.Game_Start_Continue, () => t.Tutorial_Obj.SetActive(false));
     }
 
     static Transform[] Points(string prefix, int count, Func<int, Transform> shared, Func<int, Vector3> at)
@@ -141,21 +142,20 @@ public static class LevelScene
         Trigger("Complet", (stations - 1) * Leg - 400);
 
         // The first leg: junctions, hints, bonuses, tunnel, rain.
-        Tutorial("DragScreen_Tutorial", 30, canvas);
-        Tutorial("LeftTurnAhead", 150, canvas);
+        Tutorial(Trigger("DragScreen_Tutorial", 30, false), canvas);
+        Tutorial(Trigger("LeftTurnAhead", 150, false), canvas);
         Zone("Turn_Left_Ahead", 150, gpm.Turn_Left_Ahead);
         Trigger("FirstLeft", 200); Trigger("LeftHandOn", 200);
         Trigger("FirstLeft", 280).AddComponent<STOP_TURN>(); Trigger("LeftHandOff", 290);
         Trigger("BoatStart", 340); Trigger("PlaneStart", 350);
-        Tutorial("Horn_Bonus_Tutorial", 370, canvas);
+        Tutorial(Trigger("Horn_Bonus_Tutorial", 370, false), canvas);
         GameObject horn = Trigger("ACCU_BONUS_START", 380);
         Crossing_animation crossing = horn.AddComponent<Crossing_animation>();
         crossing.Crossing_Ani_Obj = Kit.Add<Animation>("Crossing_Gate_1", track);
         crossing.Crossing_Ani_Obj2 = Kit.Add<Animation>("Crossing_Gate_2", track);
         Trigger("ACCU_BONUS_STOP", 460);
         Zone("Turn_Right_Ahead", 450, gpm.Turn_Right_Ahead);
-        Trigger("FirstRight", 500); Trigger("RightHandOn", 505);
-        Tutorial("FirstRight", 500, canvas);
+        Tutorial(Trigger("FirstRight", 500), canvas); Trigger("RightHandOn", 505);
         Trigger("AutoTurn_Right", 580, false).AddComponent<AUTO_Turn>().Right_TURN = true;
         Trigger("RightHandOff", 590);
         string[] otherTurns = { "SecondRight", "ThirdRight", "FourthRight", "SecondLeft", "ThirdLeft" };
@@ -168,14 +168,14 @@ public static class LevelScene
         viewStart.START = true; viewStart.Camera_Obj = extraCam;
         ExtraCamera_View viewStop = Trigger("ExtraCamera_Stop", 790, false).AddComponent<ExtraCamera_View>();
         viewStop.STOP = true; viewStop.Camera_Obj = extraCam;
-        Tutorial("Rain_Bonus_Tutorial", 810, canvas);
+        Tutorial(Trigger("Rain_Bonus_Tutorial", 810, false), canvas);
         GameObject rain = Kit.Obj("Rain", track, false);
         rain.AddComponent<ParticleSystem>();
         Rain_StartStop rainOn = Trigger("WIPER_BONUS_START", 820).AddComponent<Rain_StartStop>();
         rainOn.Rain_START = true; rainOn.Rain_Particle_Obj = rain;
         Rain_StartStop rainOff = Trigger("WIPER_BONUS_STOP", 880).AddComponent<Rain_StartStop>();
         rainOff.Rain_STOP = true; rainOff.Rain_Particle_Obj = rain;
-        Tutorial("Break_Tutorial", 1010, canvas);
+        Tutorial(Trigger("Break_Tutorial", 1010, false), canvas);
 
         // A signal a leg from the second leg on: an AI train crosses the line, and passing its
         // "SignalOn" turns the signal green.
@@ -183,11 +183,10 @@ public static class LevelScene
         for (int j = 0; j < signals; j++)
         {
             float z0 = (j + 1) * Leg, zc = z0 + Crossing;
-            Tutorial("Signal_Notify", z0 + 250, canvas);
+            Tutorial(Trigger("Signal_Notify", z0 + 250, false), canvas);
             Trigger("Signal_Notification_" + j, z0 + 250, false).AddComponent<Signal_Notification>().Notify_Obj = Kit.Obj("Signal_Notify_Obj_" + j, canvas, false);
             Zone("Signal_Ahead_" + j, z0 + 250, gpm.Signal_Ahead);
-            Trigger("AITrainStart", z0 + 300);
-            Tutorial("AITrainStart", z0 + 300, canvas);
+            Tutorial(Trigger("AITrainStart", z0 + 300), canvas);
             Trigger("AITrainStop", z0 + 720);
             GameObject post = Kit.Obj("SignalPost_" + j, track, new Vector3(5, 0, zc - 30));
             GameObject red = Kit.Obj("RedLight_" + j, post.transform);
