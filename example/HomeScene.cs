@@ -12,6 +12,9 @@ public static class HomeScene
         "Bhusaval - Howrah", "Howrah - Pune", "Delhi - Ahmedabad", "Ahmedabad - Mumbai", "Mumbai - Delhi", "Chennai - Nagpur",
         "Nagpur - Nizamuddin", "Nizamuddin - Chennai" };
     public static readonly int[] RouteKm = { 120, 150, 200, 180, 220, 260, 240, 280, 320, 300, 340, 380 };
+    /// <summary>Each level's layout: its stations, the start included, and its signals.</summary>
+    public static readonly int[] RouteStations = { 2, 3, 4, 3, 4, 6, 3, 4, 6, 3, 4, 6 };
+    public static readonly int[] RouteSignals = { 0, 1, 0, 1, 2, 3, 1, 2, 2, 1, 2, 3 };
 
     static readonly string[] QuestKinds = { "Blow the horn at crossings", "Drive for minutes", "Complete routes", "Drive km",
         "Finish a route with accuracy", "Run with coaches" };
@@ -27,8 +30,9 @@ public static class HomeScene
         if (!GameObject.Find("SOUND")) BuildSound();
 
         GameObject music = Kit.Obj("MusicPlayer");
-        music.AddComponent<AudioSource>();
-        music.AddComponent<MusicPlayer>().totalMusic = new[] { new AudioClip { name = "home" }, new AudioClip { name = "loading" } };
+        AudioClip[] clips = { new AudioClip { name = "home" }, new AudioClip { name = "loading" } };
+        music.AddComponent<AudioSource>().clip = clips[0];
+        music.AddComponent<MusicPlayer>().totalMusic = clips;
 
         Transform canvas = Sub("Canvas", null);
         GameObject home = Kit.Obj("HomePanel", canvas);
@@ -72,8 +76,6 @@ public static class HomeScene
 
         Quest_Calculation quest = BuildQuests(canvas, home);
         Video_ADS_Call video = Kit.Obj("Video_ADS_Call", canvas).AddComponent<Video_ADS_Call>();
-        Kit.Btn("Home_FreeCoin_BT", home.transform, video.Video_To_FreeCoin);
-        Kit.Btn("Home_FreeSpin_BT", home.transform, video.Video_To_FreeSpin);
         Kit.Btn("Home_FreeCoin_AnyTime_BT", home.transform, video.Video_To_FreeCoin_AnyTime);
         BuildRouteSelect(route, home, notEnough, gf);
 
@@ -140,7 +142,7 @@ public static class HomeScene
         earned.starLevel = Kit.Many<Image>("EarnStar", 10, earned.transform);
 
         // Daily XP reward.
-        Daily_Reward daily = Kit.Obj("Daily_Reward", h).AddComponent<Daily_Reward>();
+        Daily_Reward daily = Kit.Obj("Daily_Reward", canvas).AddComponent<Daily_Reward>();
         daily.DailyXP_Canvas = Kit.Obj("DailyXP_Canvas", canvas, false);
         daily.XP_REWARD_TXT = Kit.Label("XP_REWARD_TXT", daily.DailyXP_Canvas.transform);
         daily.Get_REWARD_Anim = Kit.Add<Animation>("Get_REWARD_Anim", h);

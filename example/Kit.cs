@@ -13,16 +13,6 @@ public class PointerEvents : Component
     public Action down, up;
 }
 
-/// <summary>A scene trigger that calls a method when the train passes, as an event on a trigger would.</summary>
-public class ZoneEvent : MonoBehaviour
-{
-    public Action onEnter;
-    void OnTriggerEnter(Collider other)
-    {
-        if (other.gameObject.name.Equals("Train") && onEnter != null) onEnter();
-    }
-}
-
 public static class Kit
 {
     /// <summary>Objects of the scene being built, by name: fields of the same name point at the same object.</summary>

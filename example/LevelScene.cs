@@ -1,5 +1,5 @@
-// "level0" .. "level11": one builder. The stops and signals come from GeneralFunctions' route
-// table. The track runs along +z: layout "1L2R" has a left junction, then a right one, on the
+// "level0" .. "level11": one builder. The stops and signals of each level are the scene's data
+// (HomeScene.RouteStations, RouteSignals). The track runs along +z: layout "1L2R" has a left junction, then a right one, on the
 // first leg (a junction not taken runs off to a "GameOver" trigger); a "TrainEndPoint" station
 // ends each leg; each signal of the route guards a crossing that an AI train runs over.
 using System;
@@ -16,6 +16,7 @@ public static class LevelScene
     public const float Leg = Step * PointsPerLeg;
     public const int Junction1 = 15, Junction2 = 30;
     public const float Crossing = 600f;
+    public const float StopShort = 5f;
 
     static Transform track;
 
@@ -35,7 +36,7 @@ public static class LevelScene
 
     static void Zone(string name, float z, Action onEnter)
     {
-        Trigger(name, z, false).AddComponent<ZoneEvent>().onEnter = onEnter;
+        Trigger(name, z, false).AddComponent<Train_Enter_Event>().On_Train_Enter.AddListener(onEnter);
     }
 
     /// <summary>A first-run tutorial on a trigger, with its panel and the button that continues.</summary>
@@ -56,9 +57,7 @@ public static class LevelScene
         Kit.NewScene();
         Transform canvas = Kit.Obj("Canvas").transform;
         GeneralFunctions gf = Kit.Obj("GeneralFunctions").AddComponent<GeneralFunctions>();
-        GameManager.levelNo = level;
-        typeof(GeneralFunctions).GetMethod("nextLeveldetails", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(gf, null);
-        int stations = GameManager.totalStartion, signals = GameManager.totalSignal;
+        int stations = HomeScene.RouteStations[level], signals = HomeScene.RouteSignals[level];
         GamePlayManager gpm = Kit.Obj("GamePlayManager").AddComponent<GamePlayManager>();
         track = Kit.Obj("Track").transform;
 
@@ -113,8 +112,9 @@ public static class LevelScene
             st.AddComponent<TrainDetectingScript>();
             st.AddComponent<Train_NextStation>().StopHERE_OBJ = Kit.Obj("StopHere_" + k, st.transform);
         }
+        // The resumed train's stop spots: inside each station's trigger, a few units short of its marker.
         LastSave_Station save = Kit.Obj("LastSave_Station").AddComponent<LastSave_Station>();
-        save.Station_POINT = stationPoints;
+        save.Station_POINT = stationPoints.Select((s, k) => k == 0 ? s : Kit.Obj("StopPoint_" + k, track, new Vector3(0, 0, k * Leg - StopShort))).ToArray();
         save.Train_OBJ = train;
         save.MAPPATH_Index = Enumerable.Range(0, stations).Select(k => k * PointsPerLeg).ToArray();
         Station_Distance_Count distance = Kit.Obj("Station_Distance_Count").AddComponent<Station_Distance_Count>();
@@ -360,7 +360,7 @@ public static class LevelScene
             typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(characters[i]).Invoke(person, null);
         }
         Kit.Obj("Car", scenery, new Vector3(40, 0, 380)).AddComponent<MoveCar>();
-        Kit.Obj("Pole", scenery, new Vector3(-10, 0, 100)).AddComponent<Move_Pole>();
+        Kit.Obj("Pole", scenery, new Vector3(-10, 0, 100)).AddComponent<Move_Pole>().value = 2;
         Kit.Obj("Windmill", scenery, new Vector3(-60, 0, 200)).AddComponent<Rotate_OBJ>();
         RenderSettings.skybox = new Material("skybox");
         Kit.Obj("Sky", scenery).AddComponent<Sky_Rotation>();

@@ -33,23 +33,23 @@ public class AUTO_Turn : MonoBehaviour
               // is already set in GameManager. At most one turn is recorded per entry, and its
               // GeneralFunctions flag is cleared so it cannot fire again.
               if (GeneralFunctions.instance.isFirstRight == true)
-              { GameManager.isFirstRightTurn = true; GeneralFunctions.instance.isFirstRight = false; }
+              { GameManager.isFirstRightTurn = true; PlayerPrefs.SetInt("FIRST_RT", 1); GeneralFunctions.instance.isFirstRight = false; }
               else if (GeneralFunctions.instance.isSecondRight==true && GameManager.isFirstRightTurn==true)
-              { GameManager.isSecondRightTurn = true; GeneralFunctions.instance.isSecondRight = false; }
+              { GameManager.isSecondRightTurn = true; PlayerPrefs.SetInt("SECOND_RT", 1); GeneralFunctions.instance.isSecondRight = false; }
               else if (GeneralFunctions.instance.isThirdRight==true && GameManager.isSecondRightTurn==true)
-              { GameManager.isThridRightTurn = true; GeneralFunctions.instance.isThirdRight = false; }
+              { GameManager.isThridRightTurn = true; PlayerPrefs.SetInt("THIRD_RT", 1); GeneralFunctions.instance.isThirdRight = false; }
               else if (GeneralFunctions.instance.isFourthRight==true && GameManager.isThridRightTurn==true)
-              { GameManager.isFourthRightTurn = true; GeneralFunctions.instance.isFourthRight = false; }
+              { GameManager.isFourthRightTurn = true; PlayerPrefs.SetInt("FORTH_RT", 1); GeneralFunctions.instance.isFourthRight = false; }
 
             }
             else if (Left_TURN)
             {
                 if (GeneralFunctions.instance.isFirstLeft==true)
-                { GameManager.isFirstLeftTurn = true; GeneralFunctions.instance.isFirstLeft = false; }
+                { GameManager.isFirstLeftTurn = true; PlayerPrefs.SetInt("FIRST_LT", 1); GeneralFunctions.instance.isFirstLeft = false; }
                 else if (GameManager.isFirstLeftTurn==true && GeneralFunctions.instance.isSecondLeft==true)
-                { GameManager.isSecondLeftTurn = true; GeneralFunctions.instance.isSecondLeft = false; }
+                { GameManager.isSecondLeftTurn = true; PlayerPrefs.SetInt("SECOND_LT", 1); GeneralFunctions.instance.isSecondLeft = false; }
                 else if (GeneralFunctions.instance.isThirdLeft==true && GameManager.isSecondLeftTurn==true)
-                { GameManager.isThirdLeftTurn = true; GeneralFunctions.instance.isThirdLeft = false; }
+                { GameManager.isThirdLeftTurn = true; PlayerPrefs.SetInt("THIRD_LT", 1); GeneralFunctions.instance.isThirdLeft = false; }
             }
 
             

@@ -77,6 +77,7 @@ public class BACK_PRESSED : MonoBehaviour
 				else if(Upgrade_Can.activeSelf && Input.GetKeyDown(KeyCode.Escape))
 				{
 					Upgrade_Can.SetActive(false);
+					Home_Can.SetActive(true);
 					BT_Sound();
 				}
 				else if(ReturnFuel_Info_Can.activeSelf && Input.GetKeyDown(KeyCode.Escape))

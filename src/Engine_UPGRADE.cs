@@ -78,13 +78,19 @@ public class Engine_UPGRADE : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("FIRST_TIME_VALUES") == 0)
         {
-            // Trains 1 to 3 upgrade toward the top train's stats: speed 220, brake 15, control 12.
+            // Trains 1 to 3 start with the inventory's first-run stats and upgrade toward the top
+            // train's: speed 220, brake 15, control 12.
+            int[] speed = { 100, 140, 180 }, brake = { 5, 8, 10 }, control = { 6, 8, 10 };
             for (int i = 1; i <= 3; i++)
             {
+                PlayerPrefs.SetInt("TRAIN_" + i + "_SPEED", speed[i - 1]);
+                PlayerPrefs.SetInt("TRAIN_" + i + "_BRAKE", brake[i - 1]);
+                PlayerPrefs.SetInt("TRAIN_" + i + "_CONTROL", control[i - 1]);
                 PlayerPrefs.SetInt("TRAIN_" + i + "_SPEED_MAX", 220);
                 PlayerPrefs.SetInt("TRAIN_" + i + "_BRAKE_MAX", 15);
                 PlayerPrefs.SetInt("TRAIN_" + i + "_CONTROL_MAX", 12);
             }
+            PlayerPrefs.SetInt("SELECTED_TRAIN", 1);
             PlayerPrefs.SetInt("FIRST_TIME_VALUES", 100);
         }
         if (PlayerPrefs.GetInt("LAST_VERSION_LEVEL_CHK") == 0)// New Version Added Lockes Chk
@@ -96,6 +102,7 @@ public class Engine_UPGRADE : MonoBehaviour
         GameManager.setLevelUnlocked(9);  // End Level Unlocked Changed
 
         TRAIN_INDEX = PlayerPrefs.GetInt("SELECTED_TRAIN", 1);
+        if (TRAIN_INDEX > 3) TRAIN_INDEX = 3;  // The shop holds trains 1 to 3, as BT_NEXT keeps.
         HomeScreen_Animation.Play();
 
 

@@ -166,9 +166,8 @@ public class GamePlayManager : MonoBehaviour
 
         int trainValue = PlayerPrefs.GetInt("SELECTED_TRAIN");
         string str = "TRAIN_" + trainValue + "_CONTROL";
-        // Seconds per one-unit speed change. A control value of 4 gives 0.25 s per step. A stored
-        // value of 0 divides by zero and gives Infinity, so the speed display never moves past its
-        // first step.
+        // Seconds per one-unit speed change. A control value of 4 gives 0.25 s per step. The first
+        // visit to the shop or to the inventory writes each train's control.
         Accelerator_speed = (1.0f / PlayerPrefs.GetInt(str));
 
         Debug.Log("ACC...." + Accelerator_speed);

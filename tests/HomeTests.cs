@@ -183,6 +183,36 @@ public class HomeTests
     }
 
     [Fact]
+    public void H5_OnAFreshInstallTheShopAloneLeadsToADrivableLevel()
+    {
+        Fresh();
+        // The daily XP pays a second after the claim, though the home panel is left at once.
+        Do("wait 0.1", "tap Claim_DailyXP", "tap UpgradeBtn", "wait 1.1");
+        Assert.Equal(1500, Int("TOTAL_XP"));
+        Assert.Equal("100/220", Label("TXT_TOTAL_SPEED"));
+        Assert.Equal("5/15", Label("TXT_TOTAL_BRAKE"));
+        Assert.Equal("6/12 Per Sec.", Label("TXT_TOTAL_CONTROL"));
+        Do("tap Upgrade_BT_Train_Buy", "tap Upgrade_BT_Train_Buy_Claim", "tap LVL_START_BT", "tap BT_LVL_Require_XP",
+            "tap BT_LVL_Require_XP_Claim", "tap BT_LVL_Require_XP", "wait 3", "wait 6", "tap TutorialEnd_To_Start_LEVEL",
+            "slide speedSlider 30", "wait 6");
+        Assert.Equal("level0", Engine.LoadedScene);
+        Assert.Equal(30, GameManager.speed);
+    }
+
+    [Fact]
+    public void H5_AfterARouteWithTheFourthTrainTheShopShowsItsLastTrain()
+    {
+        Fresh();
+        Do("tap PlayBtn", "tap Route_Back", "tap UpgradeBtn");
+        Save("SELECTED_TRAIN", 4);
+        Relaunch();
+        Do("tap UpgradeBtn", "wait 0.1");
+        Assert.Empty(Engine.Errors);
+        Assert.Equal("180/220", Label("TXT_TOTAL_SPEED"));
+        Assert.Equal("engine_2", Obj("Train_Engine").GetComponent<RawImage>().texture.name);
+    }
+
+    [Fact]
     public void H6_DailyRewardsPayOnceAWeekdayAndWrapAfterDaySeven()
     {
         Fresh();
@@ -286,11 +316,13 @@ public class HomeTests
         Do("tap ExitYes");
         Assert.True(Engine.QuitRequested);
 
+        // Once the inventory demo is done, the back key closes the shop back to the home panel.
         Fresh(("ACCEPT_DAY", Today), ("FirstTime_Inventory_Demo", 100));
         Do("tap UpgradeBtn", "tap InfoBtn", "key Escape");
-        Assert.False(Shown("Info_Canvas"));
+        Assert.False(Shown("Info_Canvas") || Shown("UpgradePanel"));
+        Assert.True(Shown("PlayBtn"));
         Do("key Escape");
-        Assert.False(Shown("UpgradePanel"));
+        Assert.True(Shown("Exit_Can"));
     }
 
     [Fact]

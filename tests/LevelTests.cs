@@ -76,11 +76,14 @@ public class LevelTests
         Relaunch();
         ToLevel(1);
         Do("wait 2");
-        Assert.Equal(Leg, Train.position.z, 1);
+        Assert.Equal(Leg - LevelScene.StopShort, Train.position.z, 1);
         Assert.True(GameManager.isFirstLeftTurn && GameManager.isFirstRightTurn);
         Assert.Equal(timer, GameObject.Find("GamePlayManager").GetComponent<GamePlayManager>().secTimer);
+        // The km label counts on from the stop: 150 km over two legs.
+        Assert.Equal("75 km", Label("Distance_TXT"));
         DriveUntil(() => Train.position.z > Leg + 300, 60);
         Assert.Equal(0f, Train.position.x, 1);
+        Assert.Equal("94 km", Label("Distance_TXT"));
         Assert.False(GameManager.isGameOver);
     }
 
@@ -112,9 +115,10 @@ public class LevelTests
         for (int i = 0; i < 60 * 50 && Train.position.z < 320; i++) Engine.Frame();
         Assert.True(GameManager.isFirstLeftTurn);
         Assert.Equal(0f, Train.position.x, 1);
-        // The right turn is taken by AUTO_Turn at the end of its window.
+        // The right turn is taken by AUTO_Turn at the end of its window, and saved for a resume.
         for (int i = 0; i < 60 * 50 && Train.position.z < 650; i++) Engine.Frame();
         Assert.True(GameManager.isFirstRightTurn);
+        Assert.Equal(1, Int("FIRST_RT"));
         Assert.Equal(0f, Train.position.x, 1);
 
         Fresh();
@@ -373,10 +377,11 @@ public class LevelTests
     {
         Fresh();
         ToLevel(0, ("SELECTED_TRAIN", 2));
-        Vector3 car = GameObject.Find("Car").transform.position;
+        Vector3 car = GameObject.Find("Car").transform.position, pole = GameObject.Find("Pole").transform.position;
         Do("wait 2");
         Assert.True(RenderSettings.skybox.GetFloat("_Rotation") > 0);
         Assert.NotEqual(car, GameObject.Find("Car").transform.position);
+        Assert.NotEqual(pole, GameObject.Find("Pole").transform.position);
         Assert.Equal("engine_skin_1", GameObject.Find("Engine_Skin").GetComponent<Renderer>().materials[1].name);
         Assert.NotNull(GameObject.Find("Passenger_1").GetComponent<Animation>().lastPlayed);
         Assert.Empty(Engine.Errors);

@@ -50,7 +50,6 @@ namespace UnityEngine
         internal bool keepOnLoad, isPrefab;
         bool active = true;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -143,11 +142,8 @@ namespace UnityEngine
         internal MonoBehaviour owner;
         internal IEnumerator routine;
         internal string methodName;
-        internal Stack<IEnumerator> nested = new Stack<IEnumerator>();
         internal float resumeAt;
         internal int resumeFrame;
-        internal AsyncOperation waitFor;
-        internal Coroutine waitForCoroutine;
         internal bool done;
     }
 

@@ -187,34 +187,18 @@ namespace UnityEngine
 
         static bool Ready(Coroutine c)
         {
-            if (c.waitFor != null) return c.waitFor.isDone;
-            if (c.waitForCoroutine != null) return c.waitForCoroutine.done;
             return c.resumeFrame <= FrameCount && c.resumeAt <= Time.time;
         }
 
         static void Step(Coroutine c)
         {
-            c.waitFor = null; c.waitForCoroutine = null; c.resumeAt = 0;
-            while (!c.done)
-            {
-                IEnumerator top = c.nested.Count > 0 ? c.nested.Peek() : c.routine;
-                bool more;
-                try { more = top.MoveNext(); }
-                catch (Exception ex) { Fault(ex); c.done = true; return; }
-                if (!more)
-                {
-                    if (c.nested.Count > 0) { c.nested.Pop(); continue; }
-                    c.done = true;
-                    return;
-                }
-                object y = top.Current;
-                if (y is IEnumerator inner) { c.nested.Push(inner); continue; }
-                c.resumeFrame = FrameCount + 1;
-                if (y is WaitForSeconds w) c.resumeAt = Time.time + w.seconds;
-                else if (y is AsyncOperation op) c.waitFor = op;
-                else if (y is Coroutine other) c.waitForCoroutine = other;
-                return;
-            }
+            c.resumeAt = 0;
+            bool more;
+            try { more = c.routine.MoveNext(); }
+            catch (Exception ex) { Fault(ex); c.done = true; return; }
+            if (!more) { c.done = true; return; }
+            c.resumeFrame = FrameCount + 1;
+            if (c.routine.Current is WaitForSeconds w) c.resumeAt = Time.time + w.seconds;
         }
 
         internal static void Invoke(MonoBehaviour mb, string method, float time) { invokes.Add((mb, method, Time.time + time)); }

@@ -1,6 +1,5 @@
 // Stand-in for the Unity namespaces that the game only names: UnityEngine.SceneManagement, and the
 // IScore of UnityEngine.SocialPlatforms (game services are not rebuilt here).
-using System;
 
 namespace UnityEngine.SceneManagement
 {
@@ -10,10 +9,5 @@ namespace UnityEngine.SceneManagement
 
 namespace UnityEngine.SocialPlatforms
 {
-    public interface IScore
-    {
-        string leaderboardID { get; }
-        long value { get; }
-        DateTime date { get; }
-    }
+    public interface IScore { }
 }

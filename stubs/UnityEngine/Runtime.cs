@@ -70,8 +70,6 @@ namespace UnityEngine
         internal string scene;
         internal bool activating;
         public bool allowSceneActivation = true;
-        public bool isDone { get; internal set; }
-        public float progress { get; internal set; }
     }
 
     public static class Application
@@ -89,16 +87,11 @@ namespace UnityEngine
         }
         internal static void Progress()
         {
-            if (pending == null) return;
-            pending.progress = 0.9f;
-            if (!pending.allowSceneActivation) return;
+            if (pending == null || !pending.allowSceneActivation) return;
             // Activation takes one more frame after it is allowed, as in the engine.
             if (!pending.activating) { pending.activating = true; return; }
-            AsyncOperation op = pending;
+            Engine.SwitchScene(pending.scene);
             pending = null;
-            op.progress = 1f;
-            op.isDone = true;
-            Engine.SwitchScene(op.scene);
         }
         public static void Quit()
         {
@@ -149,10 +142,10 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public float volume = 1f, pitch = 1f, time;
+        public float volume = 1f, pitch = 1f;
         bool paused;
         public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = true; paused = false; time = 0f; }
+        public void Play() { isPlaying = true; paused = false; }
         public void Stop() { isPlaying = false; paused = false; }
         public void Pause() { if (isPlaying) { isPlaying = false; paused = true; } }
         public void UnPause() { if (paused) { isPlaying = true; paused = false; } }
@@ -194,10 +187,10 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool isTrigger, enabled = true;
-        public Vector3 size = Vector3.one, center = Vector3.zero;
+        public Vector3 size = Vector3.one;
         internal bool Overlaps(Collider other)
         {
-            Vector3 a = transform.position + center, b = other.transform.position + other.center;
+            Vector3 a = transform.position, b = other.transform.position;
             return Math.Abs(a.x - b.x) * 2 <= size.x + other.size.x && Math.Abs(a.y - b.y) * 2 <= size.y + other.size.y
                 && Math.Abs(a.z - b.z) * 2 <= size.z + other.size.z;
         }
@@ -208,7 +201,6 @@ namespace UnityEngine
     public class Material : Object
     {
         readonly Dictionary<string, float> floats = new Dictionary<string, float>();
-        public Material() { }
         public Material(string name) { this.name = name; }
         public void SetFloat(string property, float value) { floats[property] = value; }
         public float GetFloat(string property) { return floats.TryGetValue(property, out float v) ? v : 0f; }
@@ -217,7 +209,6 @@ namespace UnityEngine
     public class Renderer : Component
     {
         Material[] shared = new Material[0];
-        public bool enabled = true;
         /// <summary>A copy of the array on each get, as the engine hands out.</summary>
         public Material[] materials { get { return (Material[])shared.Clone(); } set { shared = (Material[])value.Clone(); } }
     }
@@ -232,13 +223,11 @@ namespace UnityEngine
 
     public class Texture : Object
     {
-        public Texture() { }
         public Texture(string name) { this.name = name; }
     }
 
     public class Sprite : Object
     {
-        public Sprite() { }
         public Sprite(string name) { this.name = name; }
     }
 

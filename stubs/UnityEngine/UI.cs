@@ -9,7 +9,6 @@ namespace UnityEngine.Events
     {
         readonly List<Action> calls = new List<Action>();
         public void AddListener(Action call) { calls.Add(call); }
-        public void RemoveAllListeners() { calls.Clear(); }
         public void Invoke() { foreach (Action call in calls.ToArray()) call(); }
     }
 
@@ -17,7 +16,6 @@ namespace UnityEngine.Events
     {
         readonly List<Action<T>> calls = new List<Action<T>>();
         public void AddListener(Action<T> call) { calls.Add(call); }
-        public void RemoveAllListeners() { calls.Clear(); }
         public void Invoke(T value) { foreach (Action<T> call in calls.ToArray()) call(value); }
     }
 }
@@ -64,17 +62,16 @@ namespace UnityEngine.UI
     public class Slider : Selectable
     {
         public class SliderEvent : UnityEvent<float> { }
-        float current, min, max = 1f;
+        float current, max = 1f;
         public SliderEvent onValueChanged = new SliderEvent();
 
-        public float minValue { get { return min; } set { min = value; Set(current); } }
         public float maxValue { get { return max; } set { max = value; Set(current); } }
-        /// <summary>Held in minValue..maxValue; a change calls onValueChanged, as the engine's slider does.</summary>
+        /// <summary>Held in 0..maxValue; a change calls onValueChanged, as the engine's slider does.</summary>
         public float value { get { return current; } set { Set(value); } }
 
         void Set(float v)
         {
-            v = Mathf.Clamp(v, min, max);
+            v = Mathf.Clamp(v, 0f, max);
             if (v == current) return;
             current = v;
             onValueChanged.Invoke(v);
