@@ -90,31 +90,40 @@ public class AITrainScript : MonoBehaviour {
         if (isAITrainStart == false)
             return;
 
+        currentPoint = Follow_Path(transform, path, currentPoint, Look_Obj, TurnSpeed, reachDistance);
+    }
+
+    /// <summary>
+    /// One frame along the path points, for the AI train and its coaches alike; returns the point
+    /// to head for next.
+    /// </summary>
+    public static int Follow_Path(Transform train, Transform[] path, int currentPoint, Transform Look_Obj, float TurnSpeed, float reachDistance)
+    {
         // Distance stays 0 once the path is used up, so currentPoint keeps growing by one each
         // frame while the train is still running.
         float distance = 0;
         if(currentPoint < path.Length)
         {
-            distance = Vector3.Distance(path[currentPoint].position, this.gameObject.transform.position);
+            distance = Vector3.Distance(path[currentPoint].position, train.position);
 
             // Short paths of fewer than 5 points move at 75 units a second, longer ones at 35.
             if (path.Length < 5)
             {
-                this.gameObject.transform.position = Vector3.MoveTowards(this.gameObject.transform.position, path[currentPoint].position, Time.deltaTime * 75.0f);
+                train.position = Vector3.MoveTowards(train.position, path[currentPoint].position, Time.deltaTime * 75.0f);
             }
             else
             {
-                this.gameObject.transform.position = Vector3.MoveTowards(this.gameObject.transform.position, path[currentPoint].position, Time.deltaTime * 35.0f);
+                train.position = Vector3.MoveTowards(train.position, path[currentPoint].position, Time.deltaTime * 35.0f);
             }
 
             if(Look_Obj != null)
             {
-                M_path();
+                M_path(train, path[currentPoint], Look_Obj, TurnSpeed);
             }
             else
             {
-                Quaternion relativePos = Quaternion.LookRotation(path[currentPoint].position - this.gameObject.transform.position);
-                this.gameObject.transform.LookAt(path[currentPoint].transform);
+                Quaternion relativePos = Quaternion.LookRotation(path[currentPoint].position - train.position);
+                train.LookAt(path[currentPoint].transform);
             }
         }
 
@@ -124,6 +133,7 @@ public class AITrainScript : MonoBehaviour {
         {
             currentPoint++;
         }
+        return currentPoint;
     }
 
     public void signalOnForUserTrain()
@@ -142,11 +152,11 @@ public class AITrainScript : MonoBehaviour {
     /// Look_Obj is placed on the train and aimed at the target, and the train then turns toward
     /// that aim at a rate set by TurnSpeed instead of snapping.
     /// </summary>
-    void M_path()
+    static void M_path(Transform train, Transform target, Transform Look_Obj, float TurnSpeed)
     {
-        this.Look_Obj.position = this.gameObject.transform.position;
-        Look_Obj.LookAt((path[currentPoint]).transform);
-        transform.rotation = Quaternion.Lerp(transform.rotation, this.Look_Obj.rotation, Time.deltaTime * this.TurnSpeed);
+        Look_Obj.position = train.position;
+        Look_Obj.LookAt(target);
+        train.rotation = Quaternion.Lerp(train.rotation, Look_Obj.rotation, Time.deltaTime * TurnSpeed);
     }
 
     private void OnDrawGizmos()
