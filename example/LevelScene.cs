@@ -1,7 +1,8 @@
 // "level0" .. "level11": one builder. The stops and signals of each level are the scene's data
-// (HomeScene.RouteStations, RouteSignals). The track runs along +z: layout "1L2R" has a left junction, then a right one, on the
-// first leg (a junction not taken runs off to a "GameOver" trigger); a "TrainEndPoint" station
-// ends each leg; each signal of the route guards a crossing that an AI train runs over.
+// (HomeScene.RouteStations, RouteSignals). The track runs along +z: layout "1L2R" has a left
+// junction, then a right one, on the first leg (a junction not taken runs off to a "GameOver"
+// trigger); a "TrainEndPoint" station ends each leg; each signal of the route guards a crossing
+// that an AI train runs over.
 using System;
 using System.Collections.Generic;
 using System.Linq;
