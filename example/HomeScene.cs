@@ -56,7 +56,9 @@ public static class HomeScene
         area.up = orbit.Touch_UP;
         GameObject character = Kit.Obj("Character", show.transform);
         character.AddComponent<Animation>();
-        character.AddComponent<Character_Animation>().TrainSelectScreen = true;
+        Character_Animation walker = character.AddComponent<Character_Animation>();
+        walker.TrainSelectScreen = true;
+        walker.Walk = true;
         Kit.Obj("Turntable", show.transform).AddComponent<Rotate_OBJ>();
 
         // GeneralFunctions and its panels.

@@ -26,13 +26,13 @@ public class ArrowAnimation : MonoBehaviour
 
         mats[Matirial_POS] = NEW_Matirial[CC];
         GetComponent<Renderer>().materials = mats;
-        StartCoroutine(ChangeArrow_Texture());
 
     }
 
     private void OnEnable()
     {
-        
+        // Started on each enable, since disabling the object stops it.
+        StartCoroutine(ChangeArrow_Texture());
     }
     // Update is called once per frame
     void Update()

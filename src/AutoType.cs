@@ -31,9 +31,9 @@ public class AutoType : MonoBehaviour {
         foreach (char letter in message.ToCharArray())
         {
             GetComponent<Text>().text += letter;
-            // Each letter waits one frame first; the scaled delay is tiny.
+            // Each letter waits one frame, then letterPause seconds.
             yield return 0;
-            yield return new WaitForSeconds(letterPause * Time.deltaTime);
+            yield return new WaitForSeconds(letterPause);
         }
         if (Wait_Obj != null)
         {

@@ -72,7 +72,9 @@ public class Character_Animation : MonoBehaviour
         {
             GetComponent<Animation>().Play("walking");
 
-            // Started by string name so it can be stopped by the same name.
+            // Started by string name so it can be stopped by the same name: one that OnEnable
+            // already started is stopped, so only one walk runs.
+            StopCoroutine("waitFor_Walk");
             StartCoroutine("waitFor_Walk");
             
         }
@@ -120,8 +122,8 @@ public class Character_Animation : MonoBehaviour
             {
                 GetComponent<Animation>().Play("walking");
 
-                // Start also launches this coroutine, so an object that is enabled at load can
-                // have two of them running and flipping direction.
+                // Start stops this one and launches its own, so an object enabled at load
+                // runs a single walk.
                 StartCoroutine("waitFor_Walk");
 
             }

@@ -32,8 +32,8 @@ public class Counter : MonoBehaviour {
         {
             if (PlayerPrefs.GetFloat("FREECOIN_ENABLE_TIME") > 0.0f)
             {
-                StopCoroutine(Coin_WaitDelay());
-                StartCoroutine(Coin_WaitDelay());
+                StopCoroutine("Coin_WaitDelay");
+                StartCoroutine("Coin_WaitDelay");
             }
             else
             {
@@ -43,8 +43,8 @@ public class Counter : MonoBehaviour {
 
             if (PlayerPrefs.GetFloat("FREECOIN_ENABLE_TIME_2") > 0.0f)
             {
-                StopCoroutine(FREE_Coin_WaitDelay_5Min());
-                StartCoroutine(FREE_Coin_WaitDelay_5Min());
+                StopCoroutine("FREE_Coin_WaitDelay_5Min");
+                StartCoroutine("FREE_Coin_WaitDelay_5Min");
             }
             else
             {
@@ -112,15 +112,15 @@ public class Counter : MonoBehaviour {
     /// </summary>
     public void FreeCoin_Disable()
     {
-        StopCoroutine(Coin_WaitDelay());
-        StartCoroutine(Coin_WaitDelay());
+        StopCoroutine("Coin_WaitDelay");
+        StartCoroutine("Coin_WaitDelay");
         PlayerPrefs.SetFloat("FREECOIN_ENABLE_TIME", 1800);
     }
 
     void FreeCoin_Wait_Enable()
     {
-        StopCoroutine(Coin_WaitDelay());
-        StartCoroutine(Coin_WaitDelay());
+        StopCoroutine("Coin_WaitDelay");
+        StartCoroutine("Coin_WaitDelay");
         PlayerPrefs.SetFloat("FREECOIN_ENABLE_TIME", timeLeft_Tap10X);
     }
 
@@ -138,7 +138,7 @@ public class Counter : MonoBehaviour {
         else
         {
             PlayerPrefs.SetFloat("FREECOIN_ENABLE_TIME", PlayerPrefs.GetFloat("FREECOIN_ENABLE_TIME") - 1.0f);
-            StartCoroutine(Coin_WaitDelay());
+            StartCoroutine("Coin_WaitDelay");
         }
     }
 
@@ -147,15 +147,15 @@ public class Counter : MonoBehaviour {
     /// </summary>
     public void FreeCoin_Disable_5_Min()
     {
-        StopCoroutine(FREE_Coin_WaitDelay_5Min());
-        StartCoroutine(FREE_Coin_WaitDelay_5Min());
+        StopCoroutine("FREE_Coin_WaitDelay_5Min");
+        StartCoroutine("FREE_Coin_WaitDelay_5Min");
         PlayerPrefs.SetFloat("FREECOIN_ENABLE_TIME_2", 300);
     }
 
     void FreeCoin_Wait_Enable_5min()
     {
-        StopCoroutine(FREE_Coin_WaitDelay_5Min());
-        StartCoroutine(FREE_Coin_WaitDelay_5Min());
+        StopCoroutine("FREE_Coin_WaitDelay_5Min");
+        StartCoroutine("FREE_Coin_WaitDelay_5Min");
         PlayerPrefs.SetFloat("FREECOIN_ENABLE_TIME_2", FreeCoin_Time);
     }
 
@@ -169,7 +169,7 @@ public class Counter : MonoBehaviour {
         else
         {
             PlayerPrefs.SetFloat("FREECOIN_ENABLE_TIME_2", PlayerPrefs.GetFloat("FREECOIN_ENABLE_TIME_2") - 1.0f);
-            StartCoroutine(FREE_Coin_WaitDelay_5Min());
+            StartCoroutine("FREE_Coin_WaitDelay_5Min");
         }
     }
 

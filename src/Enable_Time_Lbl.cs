@@ -29,7 +29,7 @@ public class Enable_Time_Lbl : MonoBehaviour {
 
         // For example 125 seconds gives minutes 2 and seconds 5, shown as 02:05.
         minutes = Mathf.Floor(secTimer / 60);
-        seconds = secTimer % 60;
+        seconds = Mathf.Floor(secTimer % 60);
 
         if (secTimer > 0.0f)
         {

@@ -13,6 +13,8 @@ public class Image_Open_Close : MonoBehaviour {
     {
         if (RAW_IMG_ON_OFF)
         {
+            // OnEnable has already started one blink; it is stopped so that one loop runs.
+            StopCoroutine("waitForBlink");
             StartCoroutine("waitForBlink");
         }
     }

@@ -24,12 +24,16 @@ public class MoveObject : MonoBehaviour {
             end = transform.localPosition.x - Distance;
         }
 
-		StartCoroutine (Delay_Move());
+		// OnEnable has already started one; it is stopped so that one toggle runs.
+		StopCoroutine ("Delay_Move");
+		StartCoroutine ("Delay_Move");
 	}
 
 	void OnEnable()
 	{
-		StartCoroutine (Delay_Move ());
+		// Disabling the script does not stop its coroutine, so the running one is stopped here.
+		StopCoroutine ("Delay_Move");
+		StartCoroutine ("Delay_Move");
 	}
 
 	// Update is called once per frame
@@ -56,7 +60,7 @@ public class MoveObject : MonoBehaviour {
 		yield return new WaitForSeconds (delay_Time);
 		Move = true;
 		yield return new WaitForSeconds (delay_Time);
-		StartCoroutine (Delay_Move());
+		StartCoroutine ("Delay_Move");
 	}
 
 }

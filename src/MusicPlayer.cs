@@ -44,28 +44,28 @@ public class MusicPlayer : MonoBehaviour
 
     public void musicPlayerOnOff()
     {
-        if (GameManager.isMusicOnOff() == false && totalMusic.Length != 0)
+        if (GameManager.isMusicOnOff() == false)
         {
             audio.Pause();
         }
 
-        else
+        else if (totalMusic.Length != 0)
         {
-            // Assigning the clip before UnPause means music resumes from the first clip in
+            // Assigning the clip stops the source, so music starts again from the first clip in
             // totalMusic.
             audio.clip = totalMusic[0];
-            audio.UnPause();
+            audio.Play();
         }
     }
 
     public void loadingSceneMusic()
     {
-        if (GameManager.isMusicOnOff() == false && totalMusic.Length != 0)
+        if (GameManager.isMusicOnOff() == false)
         {
             audio.Pause();
         }
 
-        else
+        else if (totalMusic.Length != 0)
         {
             // Loading music uses the second entry, so totalMusic needs at least two clips.
             audio.clip = totalMusic[1];

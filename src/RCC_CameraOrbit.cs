@@ -136,14 +136,14 @@ public class RCC_CameraOrbit : MonoBehaviour {
 
     public void Touch_Down()
     {
-        StopCoroutine(DelayAutoRotate());
+        StopCoroutine("DelayAutoRotate");
     }
     /// <summary>
-    /// Releasing the touch starts the spin decay.
+    /// Releasing the touch starts the spin decay; a touch stops it by name.
     /// </summary>
     public void Touch_UP()
     {
-        StartCoroutine(DelayAutoRotate());
+        StartCoroutine("DelayAutoRotate");
     }
 
     /// <summary>
@@ -195,7 +195,7 @@ public class RCC_CameraOrbit : MonoBehaviour {
         }
         else
         {
-            StartCoroutine(DelayAutoRotate());
+            StartCoroutine("DelayAutoRotate");
         }
     }
 }

@@ -415,9 +415,7 @@ public class Route_Select_Inventory : MonoBehaviour {
 		BT_Sound ();
 		// Fuel never sets a flag. It counts as covered while the balance reaches the fuel cost,
 		// and coins are actually taken in BT_Final_Play.
-		if (PlayerPrefs.GetInt ("TOTAL_XP") >=(int) Fuel_Value) {
-			PlayerPrefs.SetInt ("TOTAL_XP",PlayerPrefs.GetInt ("TOTAL_XP")-(int)Fuel_Value);
-		} else {
+		if (PlayerPrefs.GetInt ("TOTAL_XP") < (int) Fuel_Value) {
 			XP_NOT_Enough ();
 		}
 	}
@@ -668,13 +666,13 @@ public class Route_Select_Inventory : MonoBehaviour {
 	public void BT_Final_Play()
 	{
 		// Fuel is taken only when the balance covers it. Otherwise the route still starts without
-		// deducting coins.
+		// deducting coins, and nothing is refunded.
 		if (PlayerPrefs.GetInt ("TOTAL_XP") >= (int)Fuel_Value) {
 			PlayerPrefs.SetInt ("TOTAL_XP",PlayerPrefs.GetInt ("TOTAL_XP")-(int)Fuel_Value);
+			// Tells Start on the next visit to this screen to show the return-fuel info and refund
+			// LAST_FUEL_VALUE.
+			PlayerPrefs.SetInt ("ROUTE_COMP_OR_NOT_CHK",1);
 		}
-		// Tells Start on the next visit to this screen to show the return-fuel info and refund
-		// LAST_FUEL_VALUE.
-		PlayerPrefs.SetInt ("ROUTE_COMP_OR_NOT_CHK",1);
 		// Wash is cleared on every start, so each route needs a new wash before Next is enabled
 		// again. Repair is not cleared here.
 		PlayerPrefs.SetInt ("TRAIN_WASH",0);

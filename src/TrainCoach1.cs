@@ -548,9 +548,9 @@ public class TrainCoach1 : MonoBehaviour {
 		} 
 		
 		else if (totalTurns.Equals ("1R2L3R4L")) {
-			// "1R2L3R4L" has only two states. With all four flags clear, the coach follows
-			// firstRightPath. With all four set, it follows path. Any partial mix matches neither
-			// branch.
+			// "1R2L3R4L", as the train: with all four flags clear, the coach follows
+			// firstRightPath. Once the first right is set, and the later flags come on in order,
+			// it follows path.
 			float distance = 0f;
 			if (currentPoint < path.Length) {
 				if(!GameManager.isFirstRightTurn && !GameManager.isFirstLeftTurn && !GameManager.isSecondRightTurn && !GameManager.isSecondLeftTurn)
@@ -567,7 +567,10 @@ public class TrainCoach1 : MonoBehaviour {
 					transform.gameObject.transform.LookAt (firstRightPath [currentPoint].transform);
 				}
 				}
-				else if(GameManager.isFirstRightTurn && GameManager.isFirstLeftTurn && GameManager.isSecondRightTurn && GameManager.isSecondLeftTurn)
+				else if((GameManager.isFirstRightTurn && !GameManager.isFirstLeftTurn && !GameManager.isSecondRightTurn && !GameManager.isSecondLeftTurn) ||
+					(GameManager.isFirstRightTurn && GameManager.isFirstLeftTurn && !GameManager.isSecondRightTurn && !GameManager.isSecondLeftTurn) ||
+					(GameManager.isFirstRightTurn && GameManager.isFirstLeftTurn && GameManager.isSecondRightTurn && !GameManager.isSecondLeftTurn) ||
+					(GameManager.isFirstRightTurn && GameManager.isFirstLeftTurn && GameManager.isSecondRightTurn && GameManager.isSecondLeftTurn))
 				{
 					distance = Vector3.Distance (path [currentPoint].position, transform.gameObject.transform.position);
 					transform.gameObject.transform.position = Vector3.MoveTowards (transform.gameObject.transform.position, path [currentPoint].position, Time.deltaTime * (GameManager.speed * 0.5f));
@@ -951,18 +954,19 @@ public class TrainCoach1 : MonoBehaviour {
 				currentPoint++;
 			}
 		} else if (totalTurns.Equals ("100")) {
-			// "100" reads no turn flags and follows path alone. Unlike the other layouts, it
-			// indexes path without first checking currentPoint against path.Length.
+			// "100" reads no turn flags and follows path alone, while currentPoint is inside path.
 			float distance = 0f;
-			distance = Vector3.Distance (path [currentPoint].position, transform.gameObject.transform.position);
+			if (currentPoint < path.Length) {
+				distance = Vector3.Distance (path [currentPoint].position, transform.gameObject.transform.position);
 				transform.gameObject.transform.position = Vector3.MoveTowards (transform.gameObject.transform.position, path [currentPoint].position, Time.deltaTime * (GameManager.speed * 0.5f));
 
-			if (Look_Obj != null) {
-				M_path ();
-			}
-			else {
-				Quaternion rotRequired = Quaternion.LookRotation (path [currentPoint].position - transform.gameObject.transform.position);
-				transform.gameObject.transform.LookAt (path [currentPoint].transform);
+				if (Look_Obj != null) {
+					M_path ();
+				}
+				else {
+					Quaternion rotRequired = Quaternion.LookRotation (path [currentPoint].position - transform.gameObject.transform.position);
+					transform.gameObject.transform.LookAt (path [currentPoint].transform);
+				}
 			}
 
 			if (distance <= reachDistance) {

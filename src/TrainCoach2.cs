@@ -436,10 +436,11 @@ public class TrainCoach2 : MonoBehaviour {
 						Quaternion newRotation = Quaternion.LookRotation(firstRightPath[currentPoint].position - transform.position);
 						transform.LookAt(firstRightPath[currentPoint].transform);
 					}
-				}else if(GameManager.isFirstRightTurn && !GameManager.isFirstLeftTurn && !GameManager.isSecondRightTurn && !GameManager.isSecondLeftTurn){}
-				else if(GameManager.isFirstRightTurn && GameManager.isFirstLeftTurn && !GameManager.isSecondRightTurn && !GameManager.isSecondLeftTurn){}
-				else if(GameManager.isFirstRightTurn && GameManager.isFirstLeftTurn && GameManager.isSecondRightTurn && !GameManager.isSecondLeftTurn){}
-				else if(GameManager.isFirstRightTurn && GameManager.isFirstLeftTurn && GameManager.isSecondRightTurn && GameManager.isSecondLeftTurn){
+				}else if((GameManager.isFirstRightTurn && !GameManager.isFirstLeftTurn && !GameManager.isSecondRightTurn && !GameManager.isSecondLeftTurn) ||
+					(GameManager.isFirstRightTurn && GameManager.isFirstLeftTurn && !GameManager.isSecondRightTurn && !GameManager.isSecondLeftTurn) ||
+					(GameManager.isFirstRightTurn && GameManager.isFirstLeftTurn && GameManager.isSecondRightTurn && !GameManager.isSecondLeftTurn) ||
+					(GameManager.isFirstRightTurn && GameManager.isFirstLeftTurn && GameManager.isSecondRightTurn && GameManager.isSecondLeftTurn)){
+					// As the train: path from the first right on.
 					distance = Vector3.Distance(path[currentPoint].position, transform.position);
 					transform.position = Vector3.MoveTowards(transform.position, path[currentPoint].position, Time.deltaTime * (GameManager.speed * 0.5f));
 					if(Look_Obj != null)
@@ -515,15 +516,17 @@ public class TrainCoach2 : MonoBehaviour {
 			}
 		}
 		else if(totalTurns.Equals("100")){
-			// Route 100 reads no junction flags and follows path alone.
+			// Route 100 reads no junction flags and follows path alone, while currentPoint is inside path.
 			float distance = 0f;
-			distance = Vector3.Distance(path[currentPoint].position, transform.position);
-			transform.position = Vector3.MoveTowards(transform.position, path[currentPoint].position, Time.deltaTime * (GameManager.speed * 0.5f));
-			if(Look_Obj != null)
-                       M_path();
-			else{
-				Quaternion newRotation = Quaternion.LookRotation(path[currentPoint].position - transform.position);
-				transform.LookAt(path[currentPoint].transform);
+			if (currentPoint < path.Length){
+				distance = Vector3.Distance(path[currentPoint].position, transform.position);
+				transform.position = Vector3.MoveTowards(transform.position, path[currentPoint].position, Time.deltaTime * (GameManager.speed * 0.5f));
+				if(Look_Obj != null)
+					M_path();
+				else{
+					Quaternion newRotation = Quaternion.LookRotation(path[currentPoint].position - transform.position);
+					transform.LookAt(path[currentPoint].transform);
+				}
 			}
 				
 			if (distance <= reachDistance){

@@ -538,15 +538,11 @@ public class TrainCoach3 : MonoBehaviour
 						Quaternion rotation = Quaternion.LookRotation (firstRightPath [currentPoint].position - gameObject.transform.position);
 						gameObject.transform.LookAt (firstRightPath [currentPoint].transform);
 					}
-					//2.IF VALLAI 1 IS COMPLETE - AND VALLAI 2
-				} else if (GameManager.isFirstRightTurn  && !GameManager.isFirstLeftTurn && !GameManager.isSecondRightTurn && !GameManager.isSecondLeftTurn) {
-
-				} else if (GameManager.isFirstRightTurn && GameManager.isFirstLeftTurn && !GameManager.isSecondRightTurn && !GameManager.isSecondLeftTurn) {
-
-				} else if (GameManager.isFirstRightTurn && GameManager.isFirstLeftTurn && GameManager.isSecondRightTurn && !GameManager.isSecondLeftTurn) {
-
-					//5.IF ALL VALLAI ARE COMPLETED
-				} else if (GameManager.isFirstRightTurn && GameManager.isFirstLeftTurn && GameManager.isSecondRightTurn && GameManager.isSecondLeftTurn) {
+					//2.IF VALLAI 1 IS COMPLETE, AS THE TRAIN: PATH FROM HERE ON
+				} else if ((GameManager.isFirstRightTurn  && !GameManager.isFirstLeftTurn && !GameManager.isSecondRightTurn && !GameManager.isSecondLeftTurn) ||
+					(GameManager.isFirstRightTurn && GameManager.isFirstLeftTurn && !GameManager.isSecondRightTurn && !GameManager.isSecondLeftTurn) ||
+					(GameManager.isFirstRightTurn && GameManager.isFirstLeftTurn && GameManager.isSecondRightTurn && !GameManager.isSecondLeftTurn) ||
+					(GameManager.isFirstRightTurn && GameManager.isFirstLeftTurn && GameManager.isSecondRightTurn && GameManager.isSecondLeftTurn)) {
 					
 					distance = Vector3.Distance (path [currentPoint].position, gameObject.transform.position);
 					gameObject.transform.position = Vector3.MoveTowards (gameObject.transform.position, path [currentPoint].position, Time.deltaTime * (GameManager.speed * 0.5f));

@@ -272,6 +272,12 @@ public class HomeTests
         Assert.InRange(Float("FREECOIN_ENABLE_TIME"), 1800 - 64, 1800 - 61);
         Do("tap PlayBtn", "wait 1");
         Assert.False(Interactable("Free_Coin_BT"));
+
+        // A cooldown taken again as the last one ends counts down once a second, not twice.
+        Fresh(("One_Time_SET", 1), ("FREECOIN_ENABLE_TIME", 2f), ("FREECOIN_ENABLE_TIME_2", 2f));
+        Do("tap PlayBtn", "wait 2.5", "tap Free_Spin_BT", "tap Free_Coin_BT", "wait 10");
+        Assert.InRange(Float("FREECOIN_ENABLE_TIME"), 1789, 1791);
+        Assert.InRange(Float("FREECOIN_ENABLE_TIME_2"), 289, 291);
     }
 
     [Fact]
@@ -352,6 +358,14 @@ public class HomeTests
         Vector3 before = orbit.position;
         Do("hold OrbitArea", "drag 10 0", "release OrbitArea", "wait 0.5");
         Assert.NotEqual(before, orbit.position);
+        // A touch stops the spin's easing; the next release eases the new spin alone.
+        Do("wait 7", "hold OrbitArea", "drag 1 0", "release OrbitArea", "wait 0.1", "hold OrbitArea", "drag 1 0", "release OrbitArea", "wait 0.4");
+        float yaw = orbit.eulerAngles.y;
+        Do("wait 0.1");
+        Assert.NotEqual(yaw, orbit.eulerAngles.y);
+        // The walker on show turns back after nine seconds.
+        Do("wait 1.5");
+        Assert.True(GameObject.Find("Character").transform.localScale.z < 0);
         Do("tap PlayBtn", "tap Bank_icon", "wait 0.1");
         Assert.Equal("700", Label("Total_Borrow_Coin_TXT"));
         Assert.Equal("0", Label("Engine_Cost_TXT_Borrow"));
